@@ -4,12 +4,10 @@ using System.Linq;
 using Models;
 using IServices;
 using System.Data;
+using Microsoft.Data.Sqlite;
 
 namespace ImpServices
 {
-    /// <summary>
-    /// Only GetAll does anything; the other members throw NotImplementedException.
-    /// </summary>
     public class CategoryServices : ICategoryServices
     {
         public List<CategoryInfo> GetAll()
@@ -36,28 +34,53 @@ namespace ImpServices
 
         public int GetCount(CategoryInfo categoryInfo)
         {
-            throw new NotImplementedException();
+            // A null field matches any value, so an empty CategoryInfo counts every row.
+            string sql = "select count(*) from category where (@id is null or id=@id) and (@categoryName is null or categoryName=@categoryName)"
+                + " and (@linkUrl is null or linkUrl=@linkUrl) and (@parentID is null or parentID=@parentID)";
+            DataTable dt = SqlServices.SqlHelper.ExecuteDataTable(sql, GetParameters(categoryInfo));
+            return Convert.ToInt32(dt.Rows[0][0]);
         }
 
-        public int GetById(int id)
+        public CategoryInfo GetById(int id)
         {
-            throw new NotImplementedException();
+            string sql = "select * from category where id=@id";
+            DataTable dt = SqlServices.SqlHelper.ExecuteDataTable(sql, new SqliteParameter("@id", id));
+            return new CategoryInfo(dt);
         }
 
         public int Update(CategoryInfo categoryInfo)
         {
-            throw new NotImplementedException();
+            string sql = "update category set categoryName=@categoryName, linkUrl=@linkUrl, parentID=@parentID where id=@id";
+            return SqlServices.SqlHelper.ExecuteNonQuery(sql, GetParameters(categoryInfo));
         }
 
         public int Delete(params int[] ids)
         {
-            throw new NotImplementedException();
+            string sql = "delete from category where id=@id";
+            int count = 0;
+            foreach (int id in ids)
+            {
+                count += SqlServices.SqlHelper.ExecuteNonQuery(sql, new SqliteParameter("@id", id));
+            }
+            return count;
         }
 
 
         public int Insert(CategoryInfo categoryInfo)
         {
-            throw new NotImplementedException();
+            string sql = "insert into category (id, categoryName, linkUrl, parentID) values (@id, @categoryName, @linkUrl, @parentID)";
+            return SqlServices.SqlHelper.ExecuteNonQuery(sql, GetParameters(categoryInfo));
+        }
+
+        private static SqliteParameter[] GetParameters(CategoryInfo categoryInfo)
+        {
+            return new SqliteParameter[]
+            {
+                new SqliteParameter("@id", (object)categoryInfo.CategoryID ?? DBNull.Value),
+                new SqliteParameter("@categoryName", (object)categoryInfo.CategoryName ?? DBNull.Value),
+                new SqliteParameter("@linkUrl", (object)categoryInfo.LinkUrl ?? DBNull.Value),
+                new SqliteParameter("@parentID", (object)categoryInfo.ParentID ?? DBNull.Value)
+            };
         }
     }
 }
