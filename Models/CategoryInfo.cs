@@ -61,26 +61,26 @@ namespace Models
         /// Only the first row is read, so a table with no rows throws. A column that is absent
         /// leaves its property null.
         /// </summary>
-        public CategoryInfo(DataTable reader)
+        public CategoryInfo(DataTable dt)
         {
-            if (ModelHelper.HasColumn(reader, "id"))
+            if (ModelHelper.HasColumn(dt, "id"))
             {
                 // ToString accepts any column type, and a DBNull id becomes an empty string.
-                this.CategoryID = reader.Rows[0]["id"].ToString();
+                this.CategoryID = dt.Rows[0]["id"].ToString();
             }
-            if (ModelHelper.HasColumn(reader, "categoryName"))
+            if (ModelHelper.HasColumn(dt, "categoryName"))
             {
                 // This cast and the two below need a string column; DBNull or another type throws
                 // InvalidCastException.
-                this.CategoryName = (string)reader.Rows[0]["categoryName"];
+                this.CategoryName = (string)dt.Rows[0]["categoryName"];
             }
-            if (ModelHelper.HasColumn(reader, "parentID"))
+            if (ModelHelper.HasColumn(dt, "parentID"))
             {
-                this.ParentID = (string)reader.Rows[0]["parentID"];
+                this.ParentID = (string)dt.Rows[0]["parentID"];
             }
-            if (ModelHelper.HasColumn(reader, "linkUrl"))
+            if (ModelHelper.HasColumn(dt, "linkUrl"))
             {
-                this.LinkUrl = (string)reader.Rows[0]["linkUrl"];
+                this.LinkUrl = (string)dt.Rows[0]["linkUrl"];
             }
         }
         #endregion

@@ -7,11 +7,11 @@ namespace Models
         /// <summary>
         /// Column names must match exactly, case included; a table with no columns yields false.
         /// </summary>
-        public static bool HasColumn(DataTable reader, string columnName)
+        public static bool HasColumn(DataTable dt, string columnName)
         {
-            for (int n = 0; n < reader.Columns.Count; n++)
+            for (int n = 0; n < dt.Columns.Count; n++)
             {
-                if (reader.Columns[n].ColumnName == columnName)
+                if (dt.Columns[n].ColumnName == columnName)
                     return true;
             }
             return false;
